@@ -32,10 +32,7 @@ public class facePowder : MonoBehaviour
 	}
 
 
-	/// <summary>
-	/// Unity never calls OnColliderExit by this name, so this method is not invoked by the engine.
-	/// </summary>
-	void OnColliderExit(Collider col)
+	void OnTriggerExit(Collider col)
 	{
 		if(this.gameObject.transform.name=="spunch"&& col.gameObject.name=="sample_face")
 		{
