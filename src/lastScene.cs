@@ -46,10 +46,9 @@ public class lastScene : MonoBehaviour
 		}
 		if(GameManager.Instance.bridal==2)
 		{
-			// Unlike bridal 1, there is no 3 second wait here, so the door starts closing while
-			// the flag is still scaling.
 			GameObject.Find("china").GetComponent<SpriteRenderer>().enabled=true;
 			iTween.ScaleTo(GameObject.Find("china"),iTween.Hash("x",0.2233441f,"y",0.2233441f,"time",3f,"easetype",iTween.EaseType.linear));
+			yield return new WaitForSeconds(3f);
 			
 			GameObject.Find("door").GetComponent<SpriteRenderer>().sortingOrder=5;
 			
@@ -67,6 +66,7 @@ public class lastScene : MonoBehaviour
 		{
 			GameObject.Find("japan").GetComponent<SpriteRenderer>().enabled=true;
 			iTween.ScaleTo(GameObject.Find("japan"),iTween.Hash("x",0.2233441f,"y",0.2233441f,"time",3f,"easetype",iTween.EaseType.linear));
+			yield return new WaitForSeconds(3f);
 			
 			GameObject.Find("door").GetComponent<SpriteRenderer>().sortingOrder=5;
 			
