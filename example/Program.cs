@@ -95,7 +95,8 @@ public static class Program
 		{
 			var type = component.GetType();
 			var held = type.Assembly == typeof(Component).Assembly
-				? type.GetProperties().Where(p => p.DeclaringType.IsSubclassOf(typeof(Component))).Select(p => p.Name + " " + p.GetValue(component))
+				? type.GetFields().Select(f => f.Name + " " + f.GetValue(component)).Concat(type.GetProperties()
+					.Where(p => p.DeclaringType.IsSubclassOf(typeof(Component))).Select(p => p.Name + " " + p.GetValue(component)))
 				: new[] { "enabled " + ((Behaviour)component).enabled };
 			Console.WriteLine("  " + type.Name + ": " + string.Join(", ", held));
 		}
