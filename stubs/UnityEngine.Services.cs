@@ -83,12 +83,13 @@ namespace UnityEngine
 				return null;
 			var prefab = new GameObject(path, false);
 			Component component = null;
+			var previous = "";
 			foreach (var line in File.ReadLines(file).Select(l => l.Trim()))
 			{
 				var value = line.Substring(line.IndexOf(':') + 1).Trim();
 				if (line.StartsWith("---"))
 					component = null;
-				else if (line.EndsWith(":") && line != "GameObject:" && line != "Transform:" && !line.StartsWith("m_"))
+				else if (previous.StartsWith("---") && line != "GameObject:" && line != "Transform:")
 					component = prefab.AddComponent(typeof(Object).Assembly.GetType("UnityEngine." + line.TrimEnd(':'), true));
 				else if (line.StartsWith("m_Name:"))
 					prefab.name = value;
@@ -98,6 +99,7 @@ namespace UnityEngine
 					((Behaviour)component).enabled = value == "1";
 				else if (line.StartsWith("m_IsTrigger:") && component is Collider)
 					((Collider)component).isTrigger = value == "1";
+				previous = line;
 			}
 			return prefab;
 		}
