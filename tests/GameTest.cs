@@ -25,6 +25,8 @@ public abstract class GameTest
 		visited.Clear();
 		typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		LoadingScene.SceneNumber = 0;
+		makeupScene.instance = null;
+		makeupScene.lipo = null;
 	}
 
 	protected static GameManager Game => GameManager.Instance;
