@@ -43,6 +43,9 @@ public static class Program
 			case "add":
 				Scenes.Add(Word(1), typeof(MainMenu).Assembly.GetType(Word(2), true));
 				return;
+			case "tag":
+				GameObject.Find(Word(1)).tag = Word(2);
+				return;
 			case "wait":
 				Engine.Run(Number(1));
 				return;
@@ -78,7 +81,7 @@ public static class Program
 				Engine.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), Word(1), true));
 				break;
 			default:
-				Console.WriteLine("commands: load, add, tap, press, move, release, touch, leave, key escape, wait, show, state");
+				Console.WriteLine("commands: load, add, tag, tap, press, move, release, touch, leave, key escape, wait, show, state");
 				return;
 		}
 		// Input reaches the game within a frame.
