@@ -53,7 +53,6 @@ public class MenuTests : GameTest
 		var red = new Color(1f, 0f, 0f, 1f);
 		popup.arrayOfColors = new[] { red };
 		popup.moreFunOfMainPage = null;
-		popup.RateUs_iOS = popup.MoreFun_iOS = "ios";
 		Engine.Step();
 		Assert.False(popup.ExitPopBg.activeSelf);
 		Key();
