@@ -78,6 +78,15 @@ namespace UnityEngine
 		/// </summary>
 		public static Object Load(string path)
 		{
+			if (!loaded.TryGetValue(path, out var prefab))
+				loaded[path] = prefab = Read(path);
+			return prefab;
+		}
+
+		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
+		static Object Read(string path)
+		{
 			var file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".prefab");
 			if (!File.Exists(file))
 				return null;

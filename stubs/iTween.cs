@@ -111,8 +111,9 @@ public class iTween : MonoBehaviour
 			startFrame++;
 			return;
 		}
-		var done = (Engine.frame - startFrame) / (double)Engine.FramesPerSecond >= time - 0.0001;
-		var eased = done ? 1f : Eased((float)((Engine.frame - startFrame) / (double)Engine.FramesPerSecond / time));
+		var elapsed = (Engine.frame - startFrame) / (double)Engine.FramesPerSecond;
+		var done = elapsed >= time - 0.0001;
+		var eased = done ? 1f : Eased((float)(elapsed / time));
 		var now = Value;
 		for (var axis = 0; axis < 3; axis++)
 			if (from[axis] != to[axis])
