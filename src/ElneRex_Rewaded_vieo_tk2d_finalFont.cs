@@ -36,8 +36,9 @@ public class ElneRex_Rewaded_vieo_tk2d_finalFont : MonoBehaviour {
 		if (PlayerPrefs.GetInt (this.gameObject.name) == 1) {
 
 			// Removing this component stops Update from swapping the icon and dimming the sprite
-			// again.
+			// again; the removal waits for the frame's end, so disabling it stops this frame's Update.
 			Destroy (GetComponent <ElneRex_Rewaded_vieo_tk2d_finalFont>());
+			enabled = false;
 			gameObjectRenderer.color= new Color(1f,1f,1f,1f);
 
 			Destroy (videoIcon);
@@ -129,6 +130,7 @@ public class ElneRex_Rewaded_vieo_tk2d_finalFont : MonoBehaviour {
 				PlayerPrefs.SetInt(this.gameObject.name,1);
 
 				Destroy (GetComponent <ElneRex_Rewaded_vieo_tk2d_finalFont>());
+				enabled = false;
 				gameObjectRenderer.color= new Color(1f,1f,1f,1f);
 
 				Destroy (videoIcon);

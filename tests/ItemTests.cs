@@ -95,6 +95,7 @@ public class ItemTests : GameTest
 		LockedItem(video);
 		Assert.True(Get<tk2dButton>("item").enabled);
 		Assert.Null(Find("item").GetComponent<ElneRex_Rewaded_vieo_tk2d_finalFont>());
+		Assert.DoesNotContain(Engine.Shown, line => line.StartsWith("exception"));
 	}
 
 	[Theory]
