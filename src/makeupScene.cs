@@ -170,6 +170,7 @@ public class makeupScene : MonoBehaviour {
 			// previous starts at 1, so the first pick hides element 1; each array needs at least
 			// two entries.
 			lipsticSimple[previous].SetActive(false);
+			lipsticShading[previous].SetActive(false);
 			lipsticSimple[val].SetActive(true);
 			previous=val;
 			GameObject.Find ("lipstick").GetComponent<SpriteRenderer> ().sprite = lips [val];
@@ -184,6 +185,7 @@ public class makeupScene : MonoBehaviour {
 			}
 			lipo=lipstick_color2[val];
 			lipsticShading[previous].SetActive(false);
+			lipsticSimple[previous].SetActive(false);
 			lipsticShading[val].SetActive(true);
 			previous=val;
 			GameObject.Find ("lipstick").GetComponent<SpriteRenderer> ().sprite = lips2 [val];

@@ -104,6 +104,7 @@ public class MakeoverTests : GameTest
 		Tap("colour", "lipsprite", 4);
 		Assert.True(scene.lipsticSimple[4].activeSelf);
 		Assert.False(scene.lipsticSimple[3].activeSelf);
+		Assert.False(scene.lipsticShading[3].activeSelf);
 		Assert.Same(scene.lips[4], Get<SpriteRenderer>("lipstick").sprite);
 		Assert.True(Get<SpriteRenderer>("hand2").enabled);
 
