@@ -317,12 +317,6 @@ public class scene2 : MonoBehaviour {
 			horse1.SetActive(true);
 			horse2.SetActive(false);
 			horse3.SetActive(false);
-			// Slots 3 to 7 of arr hold the horse body and its four legs.
-			GameManager.Instance.arr [3] = GameObject.Find ("horse1").GetComponent<SpriteRenderer>().sprite;
-			GameManager.Instance.arr [4] = GameObject.Find ("leg1").GetComponent<SpriteRenderer>().sprite;
-			GameManager.Instance.arr [5] = GameObject.Find ("leg2").GetComponent<SpriteRenderer>().sprite;
-			GameManager.Instance.arr [6] = GameObject.Find ("leg3").GetComponent<SpriteRenderer>().sprite;
-			GameManager.Instance.arr [7] = GameObject.Find ("leg4").GetComponent<SpriteRenderer>().sprite;
 		}
 		if (a == 2) 
 		{
@@ -341,6 +335,12 @@ public class scene2 : MonoBehaviour {
 			horse3.SetActive(true);
 		
 		}
+		// Slots 3 to 7 of arr hold the chosen horse's body and its four legs.
+		GameManager.Instance.arr [3] = GameObject.Find ("horse" + a).GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.arr [4] = GameObject.Find ("leg1").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.arr [5] = GameObject.Find ("leg2").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.arr [6] = GameObject.Find ("leg3").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.arr [7] = GameObject.Find ("leg4").GetComponent<SpriteRenderer>().sprite;
 	}
 
 	void tyre_fun()
@@ -366,7 +366,7 @@ public class scene2 : MonoBehaviour {
 			if(flag==1)
 			{
 		    iTween.MoveTo(tyrelarge[0],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
-			tyrelarge[0].AddComponent<Drag>();
+			if(!tyrelarge[0].GetComponent<Drag>()) tyrelarge[0].AddComponent<Drag>();
 			tyrelarge[0].GetComponent<BoxCollider>().isTrigger = true;
 			}
 
@@ -385,7 +385,7 @@ public class scene2 : MonoBehaviour {
 			if(flag==1)
 			{
 				iTween.MoveTo(tyrelarge[1],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
-				tyrelarge[1].AddComponent<Drag>();
+				if(!tyrelarge[1].GetComponent<Drag>()) tyrelarge[1].AddComponent<Drag>();
 				tyrelarge[1].GetComponent<BoxCollider>().isTrigger = true;
 			}
 			
@@ -404,7 +404,7 @@ public class scene2 : MonoBehaviour {
 			if(flag==1)
 			{
 				iTween.MoveTo(tyrelarge[2],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
-				tyrelarge[2].AddComponent<Drag>();
+				if(!tyrelarge[2].GetComponent<Drag>()) tyrelarge[2].AddComponent<Drag>();
 				tyrelarge[2].GetComponent<BoxCollider>().isTrigger = true;
 			}
 			

@@ -98,11 +98,12 @@ public class CarriageTests : GameTest
 		Assert.False(scene.horse.activeSelf);
 		Run(2);
 		Near(-3.2f, Find("horse_grid").transform.position.x);
+		Get<SpriteRenderer>("horse2").sprite = scene.tyres[8];
 		Tap("horse2", "horse_change", 2);
 		Assert.Equal(2, Game.horse);
 		Assert.True(scene.horse2.activeSelf);
 		Assert.False(scene.horse1.activeSelf || scene.horse3.activeSelf);
-		Assert.Null(Game.arr[3]);
+		Assert.Same(scene.tyres[8], Game.arr[3]);
 		Get<SpriteRenderer>("leg4").sprite = scene.tyres[9];
 		Tap("horse1", "horse_change", 1);
 		Assert.Equal(1, Game.horse);
