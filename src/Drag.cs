@@ -24,7 +24,7 @@ public class Drag : MonoBehaviour
   offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
   // The start position is kept in one shared field, so only one drag at a time can be restored
   // correctly.
-  GameManager.Instance.is_old_position = gameObject.transform.position;
+  GameManager.Instance.old_position = gameObject.transform.position;
   Cursor.visible = true;
   
   if (ActionDownEvent != null)
@@ -87,7 +87,7 @@ public class Drag : MonoBehaviour
  void OnMouseUp()
  {
   // Springs back to where the drag began.
-  gameObject.transform.position = GameManager.Instance.is_old_position;
+  gameObject.transform.position = GameManager.Instance.old_position;
   Cursor.visible = true;
   if (ActionUpEvent != null)
   {

@@ -7,7 +7,7 @@ using UnityEngine;
 public class GameManager
 {
     private static GameManager instance = null;
-    public Vector3 is_old_position;
+    public Vector3 old_position;
     public int place_selected = 1;
     public int bags_selected = 0;
     public int suit_selected = 18;
