@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 public class scene2 : MonoBehaviour {
 	
-	int count;
+	int ok_step;
 	public Sprite[] bhagi1;
 	public Sprite[] bhagi2;
 	public Sprite[] bhagi3;
@@ -15,8 +15,8 @@ public class scene2 : MonoBehaviour {
 	public GameObject ok;
 	public GameObject bhagi;
 	public GameObject horse;
-	int counter=0;
-	int flag=0;
+	int design=0;
+	int small_tyre_offered=0;
 	public GameObject indicator;
 	// Use this for initialization
 	IEnumerator Start () {
@@ -68,7 +68,7 @@ public class scene2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// a is the body design, 1 to 3. counter is set here and later read by tyre_fun. Designs 2 and
+	/// a is the body design, 1 to 3. It is kept in design and later read by tyre_fun. Designs 2 and
 	/// 3 also swap the wheel sprites to tyres[2..5] and move the wheels to fit that body, so tyres
 	/// needs at least six entries.
 	/// </summary>
@@ -76,7 +76,7 @@ public class scene2 : MonoBehaviour {
 	{
 		if(a==1)
 		{
-			counter = 1;
+			design = 1;
 			GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo(GameObject.Find("bhaagi_grid"),iTween.Hash("x",-10.92f,"time",1f,"easetype",iTween.EaseType.easeInOutBounce));
 	    	// The design grid waits until the main grid has had its 1 second to slide out.
@@ -85,7 +85,7 @@ public class scene2 : MonoBehaviour {
 		}
 		if(a==2)
 		{
-			counter = 2;
+			design = 2;
 			GameObject.Find("Hit_03 (1)").GetComponent<ParticleSystem>().Play();
 			GameObject.Find("tyre1").GetComponent<SpriteRenderer>().sprite = tyres[2];
  			GameObject.Find("tyre2").GetComponent<SpriteRenderer>().sprite = tyres[3];
@@ -98,7 +98,7 @@ public class scene2 : MonoBehaviour {
 		}
 		if(a==3)
 		{
-			counter = 3;
+			design = 3;
 			GameObject.Find("Hit_03 (2)").GetComponent<ParticleSystem>().Play();
 			GameObject.Find("tyre1").GetComponent<SpriteRenderer>().sprite = tyres[4];
 			GameObject.Find("tyre2").GetComponent<SpriteRenderer>().sprite = tyres[5];
@@ -118,7 +118,7 @@ public class scene2 : MonoBehaviour {
 	IEnumerator bhagi1_color(int a)
 	{
 		GameManager.Instance.bhagi = 1;
-		count = 1;
+		ok_step = 1;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().enabled =true;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().sprite = bhagi1[a-1];
 
@@ -140,7 +140,7 @@ public class scene2 : MonoBehaviour {
 	IEnumerator bhagi2_color(int a)
 	{
 		GameManager.Instance.bhagi = 2;
-		count = 2;
+		ok_step = 2;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().enabled =true;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().sprite = bhagi2[a-1];
 		
@@ -159,7 +159,7 @@ public class scene2 : MonoBehaviour {
 	IEnumerator bhagi3_color(int a)
 	{
 		GameManager.Instance.bhagi = 3;
-		count = 3;
+		ok_step = 3;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().enabled =true;
 		GameObject.Find("sample1_bhagi").GetComponent<SpriteRenderer>().sprite = bhagi3[a-1];
 		
@@ -195,13 +195,13 @@ public class scene2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// count is set to the body design by the colour methods (1 to 3) and to 4 by horse_change, so
+	/// ok_step is set to the body design by the colour methods (1 to 3) and to 4 by horse_change, so
 	/// one OK button first confirms the body and later the horse. Any other value leaves the
 	/// coroutine doing nothing.
 	/// </summary>
 	IEnumerator ok_btn()
 	{
-		if(count == 1)
+		if(ok_step == 1)
 		{
 			GameObject.Find("Hit_03 (1)").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo(GameObject.Find("bagi1_grid"),iTween.Hash("x",-9.85f,"time",1f,"easetype",iTween.EaseType.linear));
@@ -214,7 +214,7 @@ public class scene2 : MonoBehaviour {
 		}
 
 
-		if (count == 2) 
+		if (ok_step == 2) 
 		{
 			GameObject.Find("Hit_03 (1)").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo(GameObject.Find("bagi2_grid"),iTween.Hash("x",-9.85f,"time",1f,"easetype",iTween.EaseType.linear));
@@ -226,7 +226,7 @@ public class scene2 : MonoBehaviour {
 			iTween.RotateBy(GameObject.Find("glow"),iTween.Hash("z",360,"speed",150f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.loop));
 		}
 		
-		if (count == 3) 
+		if (ok_step == 3) 
 		{
 			GameObject.Find("Hit_03 (1)").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo(GameObject.Find("bagi3_grid"),iTween.Hash("x",-9.85f,"time",1f,"easetype",iTween.EaseType.linear));
@@ -238,7 +238,7 @@ public class scene2 : MonoBehaviour {
 			iTween.RotateBy(GameObject.Find("glow"),iTween.Hash("z",360,"speed",150f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.loop));
 		}
 
-		if (count == 4) 
+		if (ok_step == 4) 
 		{
 			GameObject.Find("Hit_03 (1)").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo(GameObject.Find("horse_grid"),iTween.Hash("x",-9.85f,"time",1f,"easetype",iTween.EaseType.linear));
@@ -305,12 +305,12 @@ public class scene2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Setting count to 4 makes the next OK press start the ride. Only one of the three horse
+	/// Setting ok_step to 4 makes the next OK press start the ride. Only one of the three horse
 	/// objects stays active.
 	/// </summary>
 	void horse_change(int a)
 	{
-		count = 4;
+		ok_step = 4;
 		ok.SetActive(true);
 		if (a == 1) {
 			GameManager.Instance.horse = GameObject.Find ("horse1").GetComponent<tk2dButton> ().itemNumber;
@@ -346,24 +346,24 @@ public class scene2 : MonoBehaviour {
 	void tyre_fun()
 	{
 		indicator.SetActive(true);
-		// counter holds the body design chosen in bhagi_designs (1 to 3) and picks which entry of
+		// design is the body design chosen in bhagi_designs (1 to 3) and picks which entry of
 		// tyresmall and tyrelarge is used, so both arrays need at least three entries.
-		if (counter == 1) {
-			if(flag==0)
+		if (design == 1) {
+			if(small_tyre_offered==0)
 			{
 				// Stops the looping glow rotation started in ok_btn once the tyres are offered.
 				iTween.Pause(GameObject.Find("glow"));
 			iTween.MoveTo(tyresmall[0],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
-			// On the first call flag is raised before the second check, so the small and the large
-			// tyre for this design slide in together; later calls only repeat the large tyre.
+			// On the first call small_tyre_offered is raised before the second check, so the small and
+			// the large tyre for this design slide in together; later calls only repeat the large tyre.
 			tyresmall[0].AddComponent<Drag>();
 			// The collider is made a trigger so the dragged tyre reports overlaps instead of
 			// pushing other colliders.
 			tyresmall[0].GetComponent<BoxCollider>().isTrigger = true;
-			flag++;
+			small_tyre_offered++;
 			}
 				         
-			if(flag==1)
+			if(small_tyre_offered==1)
 			{
 		    iTween.MoveTo(tyrelarge[0],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
 			if(!tyrelarge[0].GetComponent<Drag>()) tyrelarge[0].AddComponent<Drag>();
@@ -372,17 +372,17 @@ public class scene2 : MonoBehaviour {
 
 		}
 
-		if (counter == 2) {
-			if(flag==0)
+		if (design == 2) {
+			if(small_tyre_offered==0)
 			{
 				iTween.Pause(GameObject.Find("glow"));
 				iTween.MoveTo(tyresmall[1],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
 				tyresmall[1].AddComponent<Drag>();
 				tyresmall[1].GetComponent<BoxCollider>().isTrigger = true;
-				flag++;
+				small_tyre_offered++;
 			}
 
-			if(flag==1)
+			if(small_tyre_offered==1)
 			{
 				iTween.MoveTo(tyrelarge[1],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
 				if(!tyrelarge[1].GetComponent<Drag>()) tyrelarge[1].AddComponent<Drag>();
@@ -391,17 +391,17 @@ public class scene2 : MonoBehaviour {
 			
 		}
 
-		if (counter == 3) {
-			if(flag==0)
+		if (design == 3) {
+			if(small_tyre_offered==0)
 			{
 				iTween.Pause(GameObject.Find("glow"));
 				iTween.MoveTo(tyresmall[2],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
 				tyresmall[2].AddComponent<Drag>();
 				tyresmall[2].GetComponent<BoxCollider>().isTrigger = true;
-				flag++;
+				small_tyre_offered++;
 			}
 			
-			if(flag==1)
+			if(small_tyre_offered==1)
 			{
 				iTween.MoveTo(tyrelarge[2],iTween.Hash("x", 3.41f, "time", 1f, "easetype", iTween.EaseType.linear));
 				if(!tyrelarge[2].GetComponent<Drag>()) tyrelarge[2].AddComponent<Drag>();
