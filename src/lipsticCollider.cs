@@ -6,12 +6,12 @@ public class lipsticCollider : MonoBehaviour {
 	/// <summary>
 	/// Ensures the sparkle sound and button slide happen only on the first lip contact.
 	/// </summary>
-	bool flag;
+	bool first_touch;
 
 	// Use this for initialization
 	void Start () {
 	
-		flag=true;
+		first_touch=true;
 	}
 	
 	IEnumerator OnTriggerEnter(Collider col)
@@ -19,9 +19,9 @@ public class lipsticCollider : MonoBehaviour {
 		if(this.gameObject.transform.name=="lipstick"&&col.gameObject.transform.tag=="lip")
 		{
 
-			if(flag==true)
+			if(first_touch==true)
 			{
-				flag=false;
+				first_touch=false;
 				GameObject.Find("sparcles-2 (1)").GetComponent<AudioSource>().Play();
 
 				// Gives the lipstick 5 seconds on the lips before the next button slides in.
