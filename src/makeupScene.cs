@@ -92,18 +92,18 @@ public class makeupScene : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// pow 1 or 2 chooses which powder palette shows and which sprite array powsprite will read.
+	/// palette 1 or 2 chooses which powder palette shows and which sprite array powsprite will read.
 	/// </summary>
-	public void powderfun(int pow)
+	public void powderfun(int palette)
 	{
-		faceval = pow;
+		faceval = palette;
 		GameObject.Find ("Clicks-14 (1)").GetComponent<AudioSource> ().Play ();
-		if(pow==1)
+		if(palette==1)
 		{
 			iTween.MoveTo (GameObject.Find ("powerObject1"), iTween.Hash ("x", 103f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 			iTween.MoveTo (GameObject.Find ("powerObject2"), iTween.Hash ("x", 1460f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 		}
-		else if(pow==2)
+		else if(palette==2)
 		{
 			iTween.MoveTo (GameObject.Find ("powerObject2"), iTween.Hash ("x", 103f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 			iTween.MoveTo (GameObject.Find ("powerObject1"), iTween.Hash ("x", 1460f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
@@ -135,16 +135,16 @@ public class makeupScene : MonoBehaviour {
 		iTween.ScaleTo (GameObject.Find ("spanch"), iTween.Hash ("x", 1.1f,"y",1.1f, "time", 0.4f,"easetype", iTween.EaseType.linear, "looptype", "pingpong"));
 	}
 
-	public void lipfun(int pow)
+	public void lipfun(int palette)
 	{
 		GameObject.Find ("Clicks-14 (1)").GetComponent<AudioSource> ().Play ();
-		lipval = pow;
-		if(pow==1)
+		lipval = palette;
+		if(palette==1)
 		{
 			iTween.MoveTo (GameObject.Find ("lipstickObject1"), iTween.Hash ("x", 90f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 			iTween.MoveTo (GameObject.Find ("lipstickObject2"), iTween.Hash ("x", 1447f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 		}
-		else if(pow==2)
+		else if(palette==2)
 		{
 			iTween.MoveTo (GameObject.Find ("lipstickObject2"), iTween.Hash ("x", 90f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
 			iTween.MoveTo (GameObject.Find ("lipstickObject1"), iTween.Hash ("x", 1447f, "time", 1.0f, "islocal", true,"easetype", iTween.EaseType.easeInExpo));
@@ -160,11 +160,11 @@ public class makeupScene : MonoBehaviour {
 			
 			// Resetting every lip piece to unmasked and hittable lets the new colour be painted
 			// over the whole lip again.
-			GameObject[] obj = GameObject.FindGameObjectsWithTag("lip");
-			foreach(GameObject obj1 in obj)
+			GameObject[] lip_pieces = GameObject.FindGameObjectsWithTag("lip");
+			foreach(GameObject piece in lip_pieces)
 			{
-				obj1.GetComponent<SpriteMask>().enabled=false;
-				obj1.GetComponent<BoxCollider>().enabled=true;
+				piece.GetComponent<SpriteMask>().enabled=false;
+				piece.GetComponent<BoxCollider>().enabled=true;
 			}
 			Debug.Log(previous);
 			// previous starts at 1, so the first pick hides element 1; each array needs at least
@@ -177,11 +177,11 @@ public class makeupScene : MonoBehaviour {
 		}
 		else
 		{
-			GameObject[] obj = GameObject.FindGameObjectsWithTag("lip");
-			foreach(GameObject obj1 in obj)
+			GameObject[] lip_pieces = GameObject.FindGameObjectsWithTag("lip");
+			foreach(GameObject piece in lip_pieces)
 			{
-				obj1.GetComponent<SpriteMask>().enabled=false;
-				obj1.GetComponent<BoxCollider>().enabled=true;
+				piece.GetComponent<SpriteMask>().enabled=false;
+				piece.GetComponent<BoxCollider>().enabled=true;
 			}
 			lipo=lipstick_color2[val];
 			lipsticShading[previous].SetActive(false);
