@@ -41,8 +41,8 @@ public class Mask_Script : MonoBehaviour
 			{
 				// A "msk" prefab must exist in a Resources folder, or the load is null and
 				// Instantiate throws.
-				GameObject p=Instantiate(Resources.Load("msk") , new Vector3(j ,i,0.0f),Quaternion.identity) as GameObject;
-				p.gameObject.transform.parent = character.transform;
+				GameObject piece=Instantiate(Resources.Load("msk") , new Vector3(j ,i,0.0f),Quaternion.identity) as GameObject;
+				piece.transform.parent = character.transform;
 			}
 		}
 	}
