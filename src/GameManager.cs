@@ -28,7 +28,7 @@ public class GameManager
     /// <summary>
     /// Holds exactly 8 sprites. Indexes from 0 to 7 only.
     /// </summary>
-    public Sprite[] arr = new Sprite[8];
+    public Sprite[] carriage_sprites = new Sprite[8];
 
     public int horse = 0;
     public int bhagi = 0;

@@ -113,7 +113,8 @@ public class scene2 : MonoBehaviour {
 
 	/// <summary>
 	/// a is the 1-based colour index, so a must be at least 1 and no greater than bhagi1.Length.
-	/// The chosen body sprite goes to slot 0 of GameManager.Instance.arr for later scenes.
+	/// The chosen body sprite goes to slot 0 of GameManager.Instance.carriage_sprites for later
+	/// scenes.
 	/// </summary>
 	IEnumerator bhagi1_color(int a)
 	{
@@ -128,8 +129,8 @@ public class scene2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("bagi1_grid"),iTween.Hash("x",-0.54f,"time",1f,"easetype",iTween.EaseType.linear));
 
 		iTween.MoveTo(GameObject.Find("ok"),iTween.Hash("y",-2.64f,"time",1f,"easetype",iTween.EaseType.easeInOutBounce));
-		GameManager.Instance.arr [0] = bhagi1 [a - 1];
-		Debug.Log (GameManager.Instance.arr [0]);
+		GameManager.Instance.carriage_sprites [0] = bhagi1 [a - 1];
+		Debug.Log (GameManager.Instance.carriage_sprites [0]);
 		yield return new WaitForSeconds(1);
 
 	}
@@ -149,8 +150,8 @@ public class scene2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("bagi2_grid"),iTween.Hash("x",-0.54f,"time",1f,"easetype",iTween.EaseType.linear));
 		
 		iTween.MoveTo(GameObject.Find("ok"),iTween.Hash("y",-2.64f,"time",1f,"easetype",iTween.EaseType.easeInOutBounce));
-		GameManager.Instance.arr [0] = bhagi2 [a - 1];
-		Debug.Log (GameManager.Instance.arr [0]);
+		GameManager.Instance.carriage_sprites [0] = bhagi2 [a - 1];
+		Debug.Log (GameManager.Instance.carriage_sprites [0]);
 	}
 
 	/// <summary>
@@ -168,28 +169,28 @@ public class scene2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("bagi3_grid"),iTween.Hash("x",-0.54f,"time",1f,"easetype",iTween.EaseType.linear));
 		
 		iTween.MoveTo(GameObject.Find("ok"),iTween.Hash("y",-2.64f,"time",1f,"easetype",iTween.EaseType.easeInOutBounce));
-		GameManager.Instance.arr [0] = bhagi3 [a - 1];
-		Debug.Log (GameManager.Instance.arr [0]);
+		GameManager.Instance.carriage_sprites [0] = bhagi3 [a - 1];
+		Debug.Log (GameManager.Instance.carriage_sprites [0]);
 	}
 
 	/// <summary>
 	/// a picks wheel 1 or 2. Its sprite is shown, its button is disabled so it fires once, and its
-	/// sprite is stored in arr slot 1 or 2.
+	/// sprite is stored in carriage_sprites slot 1 or 2.
 	/// </summary>
 	void change_tyre(int a)
 	{
 		if (a == 1) {
 			GameObject.Find ("tyre1").GetComponent<SpriteRenderer> ().enabled = true;
 			GameObject.Find ("tyre_1").GetComponent<tk2dButton>().enabled = false;
-			GameManager.Instance.arr [1] = GameObject.Find ("tyre1").GetComponent<SpriteRenderer> ().sprite;
-            Debug.Log (GameManager.Instance.arr [1]);
+			GameManager.Instance.carriage_sprites [1] = GameObject.Find ("tyre1").GetComponent<SpriteRenderer> ().sprite;
+            Debug.Log (GameManager.Instance.carriage_sprites [1]);
 		}
 		if (a == 2) 
 		{
 			GameObject.Find ("tyre2").GetComponent<SpriteRenderer> ().enabled = true;
 			GameObject.Find ("tyre_2").GetComponent<tk2dButton>().enabled = false;
-			GameManager.Instance.arr [2] = GameObject.Find ("tyre2").GetComponent<SpriteRenderer> ().sprite;
-			 Debug.Log (GameManager.Instance.arr [2]);
+			GameManager.Instance.carriage_sprites [2] = GameObject.Find ("tyre2").GetComponent<SpriteRenderer> ().sprite;
+			 Debug.Log (GameManager.Instance.carriage_sprites [2]);
 
 		}
 	}
@@ -335,12 +336,12 @@ public class scene2 : MonoBehaviour {
 			horse3.SetActive(true);
 		
 		}
-		// Slots 3 to 7 of arr hold the chosen horse's body and its four legs.
-		GameManager.Instance.arr [3] = GameObject.Find ("horse" + a).GetComponent<SpriteRenderer>().sprite;
-		GameManager.Instance.arr [4] = GameObject.Find ("leg1").GetComponent<SpriteRenderer>().sprite;
-		GameManager.Instance.arr [5] = GameObject.Find ("leg2").GetComponent<SpriteRenderer>().sprite;
-		GameManager.Instance.arr [6] = GameObject.Find ("leg3").GetComponent<SpriteRenderer>().sprite;
-		GameManager.Instance.arr [7] = GameObject.Find ("leg4").GetComponent<SpriteRenderer>().sprite;
+		// Slots 3 to 7 of carriage_sprites hold the chosen horse's body and its four legs.
+		GameManager.Instance.carriage_sprites [3] = GameObject.Find ("horse" + a).GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.carriage_sprites [4] = GameObject.Find ("leg1").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.carriage_sprites [5] = GameObject.Find ("leg2").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.carriage_sprites [6] = GameObject.Find ("leg3").GetComponent<SpriteRenderer>().sprite;
+		GameManager.Instance.carriage_sprites [7] = GameObject.Find ("leg4").GetComponent<SpriteRenderer>().sprite;
 	}
 
 	void tyre_fun()

@@ -34,7 +34,7 @@ public class CarriageTests : GameTest
 		Assert.Same(scene.bhagi3[1], Get<SpriteRenderer>("sample1_bhagi").sprite);
 		Assert.Equal(3, Game.bhagi);
 		Run(3);
-		Assert.Same(scene.bhagi3[1], Game.arr[0]);
+		Assert.Same(scene.bhagi3[1], Game.carriage_sprites[0]);
 		Near(-2.64f, scene.ok.transform.position.y);
 		Tap("ok", "ok_btn");
 		Run(2);
@@ -86,7 +86,7 @@ public class CarriageTests : GameTest
 
 		Tap("tyre_1", "change_tyre", 1);
 		Assert.False(Get<tk2dButton>("tyre_1").enabled);
-		Assert.Same(scene.tyres[0], Game.arr[1]);
+		Assert.Same(scene.tyres[0], Game.carriage_sprites[1]);
 	}
 
 	[Fact]
@@ -103,11 +103,11 @@ public class CarriageTests : GameTest
 		Assert.Equal(2, Game.horse);
 		Assert.True(scene.horse2.activeSelf);
 		Assert.False(scene.horse1.activeSelf || scene.horse3.activeSelf);
-		Assert.Same(scene.tyres[8], Game.arr[3]);
+		Assert.Same(scene.tyres[8], Game.carriage_sprites[3]);
 		Get<SpriteRenderer>("leg4").sprite = scene.tyres[9];
 		Tap("horse1", "horse_change", 1);
 		Assert.Equal(1, Game.horse);
-		Assert.Same(scene.tyres[9], Game.arr[7]);
+		Assert.Same(scene.tyres[9], Game.carriage_sprites[7]);
 		Assert.True(scene.horse1.activeSelf);
 		Assert.False(scene.horse2.activeSelf);
 		Get<Animator>("horse_1").enabled = false;
