@@ -8,16 +8,16 @@ public class Mask_Script : MonoBehaviour
 {
 	public GameObject start_point;
 	public GameObject end_point;
-	private Vector3 start_axis;
-	private Vector3 end_axis;
+	private Vector3 start_position;
+	private Vector3 end_position;
 	public GameObject character;
 	bool ch;
 	public string Tag_String =  String.Empty;
 
 	void Start () 
    {
-		start_axis = start_point.transform.position;
-		end_axis = end_point.transform.position;
+		start_position = start_point.transform.position;
+		end_position = end_point.transform.position;
 		instantiate_fun();
 	}
 
@@ -35,9 +35,9 @@ public class Mask_Script : MonoBehaviour
 	{
 		// Walks from start_point down and right to end_point in 0.03 steps; start must be above
 		// and left of end or no piece is made.
-		for (float i = start_axis.y; i > end_axis.y; i -=.03f) 
+		for (float i = start_position.y; i > end_position.y; i -=.03f) 
 		{
-			for (float j = start_axis.x; j < end_axis.x; j += .03f)
+			for (float j = start_position.x; j < end_position.x; j += .03f)
 			{
 				// A "msk" prefab must exist in a Resources folder, or the load is null and
 				// Instantiate throws.
