@@ -10,6 +10,20 @@ public class MakeoverTests : GameTest
 
 	static float LocalY(string name) => Find(name).transform.localPosition.y;
 
+	/// <summary>Both sides show the sprite; each is tagged, made clear and touched by the tool.</summary>
+	static GameObject[] TouchBothSides(string tool, string tag, Sprite sprite, params string[] names)
+	{
+		var sides = names.Select(Find).ToArray();
+		foreach (var side in sides)
+		{
+			Assert.Same(sprite, side.GetComponent<SpriteRenderer>().sprite);
+			side.tag = tag;
+			side.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
+			Touch(tool, side);
+		}
+		return sides;
+	}
+
 	[Fact]
 	public void IntroBringsTheFirstStepButton()
 	{
@@ -63,14 +77,7 @@ public class MakeoverTests : GameTest
 		Assert.True(Get<SpriteRenderer>("hand1").enabled && sponge.GetComponent<BoxCollider>().enabled);
 		Tap("palette2", "powderfun", 2);
 		Tap("powder", "powsprite", 3);
-		var cheeks = new[] { Find("leftface"), Find("rightface") };
-		foreach (var cheek in cheeks)
-		{
-			Assert.Same(scene.face2[3], cheek.GetComponent<SpriteRenderer>().sprite);
-			cheek.tag = "face";
-			cheek.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
-			Touch("spanch", cheek);
-		}
+		var cheeks = TouchBothSides("spanch", "face", scene.face2[3], "leftface", "rightface");
 		Assert.False(Get<SpriteRenderer>("hand1").enabled);
 		Run(12.6f);
 		Assert.All(cheeks, cheek => Assert.True(cheek.GetComponent<SpriteRenderer>().color.a >= 1f));
@@ -147,14 +154,7 @@ public class MakeoverTests : GameTest
 		Run(4);
 		Tap("blush", "blushfun", 2);
 		Assert.Same(scene.blush[2], Get<SpriteRenderer>("eyelush").sprite);
-		var sides = new[] { Find("leftblush"), Find("rightblush") };
-		foreach (var side in sides)
-		{
-			Assert.Same(scene.eyeblush1[2], side.GetComponent<SpriteRenderer>().sprite);
-			side.tag = "eyelush";
-			side.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
-			Touch("eyelush", side);
-		}
+		var sides = TouchBothSides("eyelush", "eyelush", scene.eyeblush1[2], "leftblush", "rightblush");
 		Run(9.3f);
 		Assert.All(sides, side => Assert.True(side.GetComponent<SpriteRenderer>().color.a >= 1f));
 		Assert.Null(Find("eyelush").GetComponent<Drag>());
