@@ -154,9 +154,10 @@ public static class Scenes
 				field.SetValue(component, Blank(field.FieldType, field.Name));
 				continue;
 			}
-			var items = Array.CreateInstance(field.FieldType.GetElementType(), 10);
+			var element = field.FieldType.GetElementType();
+			var items = Array.CreateInstance(element, 10);
 			for (var i = 0; i < items.Length; i++)
-				items.SetValue(Blank(items.GetType().GetElementType(), field.Name + "[" + i + "]"), i);
+				items.SetValue(Blank(element, field.Name + "[" + i + "]"), i);
 			field.SetValue(component, items);
 		}
 		return component;
